@@ -40,7 +40,6 @@ public class ToggleCanvas : MonoBehaviour
         string keysPressed = Input.inputString;
         foreach (char c in keysPressed)
         {
-            count = 0;
             Code += c.ToString();
             count = Code.Length;
 
